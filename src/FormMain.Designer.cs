@@ -189,6 +189,7 @@ namespace NumberArea
 			this.statusStripMain.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
 			this.toolStripStatusLabel1,
 			this.toolStripSplitButtonComplete});
+			this.statusStripMain.AutoSize = false;
 			this.statusStripMain.Location = new System.Drawing.Point(0, 254);
 			this.statusStripMain.Name = "statusStripMain";
 			this.statusStripMain.Size = new System.Drawing.Size(225, 22);
