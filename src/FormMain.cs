@@ -69,7 +69,12 @@ namespace NumberArea
 			}
 
 			// 表示用のビットマップ
+			Image oldImage = pictureBoxMain.Image;
 			pictureBoxMain.Image = new Bitmap(pictureBoxMain.Width, pictureBoxMain.Height);
+			if (oldImage != null)
+			{
+				oldImage.Dispose();
+			}
 
 			display = new Display(pictureBoxMain, option);
 		}
@@ -77,8 +82,9 @@ namespace NumberArea
 		private void InitPuzzle()
 		{
 			puzzle = new Puzzle(option.board.Width, option.board.Height);
-			// The maker fills this puzzle on the worker thread, and the board is touched again
-			// only in RunWorkerCompleted on the UI thread.
+			// The maker fills this puzzle on the worker thread; Making disables the menu and the
+			// board, so it is touched again only in RunWorkerCompleted on the UI thread.
+			ChangeMode(Mode.Making);
 			bwMaker.RunWorkerAsync();
 		}
 		private void ChangeMode(Mode mode)

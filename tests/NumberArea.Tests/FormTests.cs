@@ -1,5 +1,6 @@
 using System.Drawing;
 using System.IO;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -106,6 +107,24 @@ namespace NumberArea.Tests
 			form.Shown += (sender, e) => Find<Button>(form, "buttonOK").PerformClick();
 			form.ShowDialog();
 			Assert.Equal(0, form.Value);
+		}
+
+		[Fact]
+		public void StartKeepsMenuOffWhileMaking()
+		{
+			// as under Application.Run, the maker's end comes back through the message loop
+			SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+			FormMain form = new FormMain();
+			MenuStrip menu = Find<MenuStrip>(form, "menuStripMain");
+			PictureBox board = Find<PictureBox>(form, "pictureBoxMain");
+			Assert.False(menu.Enabled);
+			Assert.False(board.Enabled);
+			while (!menu.Enabled)
+			{
+				Application.DoEvents();
+			}
+			Assert.True(board.Enabled);
+			form.Dispose();
 		}
 	}
 }
