@@ -472,7 +472,7 @@ namespace NumberArea
 					display.Complete(puzzle);					
 				}
 
-				DialogResult ret = MessageBox.Show("おめでとうございます", "正解です",
+				MessageBox.Show("おめでとうございます", "正解です",
 					MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 			}
 		}

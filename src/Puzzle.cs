@@ -264,8 +264,6 @@ namespace NumberArea
 		public List<Rect> GetWrong()
 		{
 			List<Rect> wrongs = new List<Rect>();
-			List<Rect> ansRects = answer.Rects;
-			List<Rect> hisRects = history.Rects;
 
 			// Only rectangles the player made that are absent from the answer count; answer
 			// rectangles not yet found are not listed.
