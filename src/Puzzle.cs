@@ -283,12 +283,12 @@ namespace NumberArea
 		{
 			// File layout: a "Size" line, then "W H"; a "Puzzle" line, then one line per row with
 			// a trailing space; a "History" line, then whatever the history writes.
-			using (StreamWriter file2 = File.CreateText(file)) {
+			using (StreamWriter sw = File.CreateText(file)) {
 				// Size must come first, because loading it reallocates the arrays that the puzzle
 				// and history sections fill.
-				SaveSize(file2);
-				SavePuzzle(file2);
-				SaveHistory(file2);
+				SaveSize(sw);
+				SavePuzzle(sw);
+				SaveHistory(sw);
 			}
 		}
 
@@ -338,9 +338,9 @@ namespace NumberArea
 			// board in the option.
 			needInit = false;
 
-			using (StreamReader file2 = File.OpenText(file)) {
+			using (StreamReader sr = File.OpenText(file)) {
 				while (true) {
-					string s = file2.ReadLine();
+					string s = sr.ReadLine();
 					if (s == null) {
 						break;
 					}
@@ -348,13 +348,13 @@ namespace NumberArea
 					// wherever they fall.
 					switch (s) {
 					case FILE_KEY_SIZE:
-						LoadSize(file2);
+						LoadSize(sr);
 						break;
 					case FILE_KEY_PUZZLE:
-						LoadPuzzle(file2);
+						LoadPuzzle(sr);
 						break;
 					case FILE_KEY_HISTORY:
-						LoadHistory(file2);
+						LoadHistory(sr);
 						break;
 					}
 				}
